@@ -15,13 +15,13 @@ public class GameFeatObj : MonoBehaviour {
     private bool IconAdFlg = false;
 
 	public GameFeatObj(){
+	}
+
+	virtual public void Start () {
         // Screen is cut into a 5 by 9 grid; each icon is one cell, so on 1080x1920 an icon is
         // 216x213.
         yoko = Screen.width / 5;
         tate = Screen.height / 9;
-	}
-
-	virtual public void Start () {
 		if (!initFlg) {
         initFlg = true;
         init_GF();

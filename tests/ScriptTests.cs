@@ -8,11 +8,12 @@ public class ScriptTests
 
     public ScriptTests()
     {
-        Screen.width = 1080;
-        Screen.height = 1920;
+        Screen.width = Screen.height = 0;
         GameFeatObj.initFlg = false;
         AndroidJavaClass.calls.Clear();
         first = new GameObject().AddComponent<GameFeatObj>();
+        Screen.width = 1080;
+        Screen.height = 1920;
         first.Start();
     }
 
